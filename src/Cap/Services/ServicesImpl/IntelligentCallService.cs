@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Text;
+using System.ServiceModel;
+using Cap.Services.IServices;
+using Cap.Services.Controllers;
+using System.ServiceModel.Activation;
+using Cap.Exceptions;
+
+namespace Cap.Services.ServicesImpl
+{
+    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
+    public class IntelligentCallService : IIntelligentCallService
+    {
+
+        /// <summary>
+        /// Reads the whole request body as text, hands it to
+        /// DCResponseController.ProcessCallResultSync and returns the reply as a new stream.
+        /// </summary>
+        public Stream CallResultSync(Stream xmlParam)
+        {
+            Stream streamRes = null;
+
+            string msg = "Success";
+
+            try
+            {
+                StreamReader reader = new StreamReader(xmlParam);
+                string msgReq = reader.ReadToEnd();
+
+                msg = new DCResponseController().ProcessCallResultSync(msgReq);
+
+                // ASCII encoding turns any non-ASCII character in the reply into '?'.
+                byte[] byteArray = System.Text.Encoding.ASCII.GetBytes(msg);
+                streamRes = new MemoryStream(byteArray);
+
+            }
+            catch (Exception Ex)
+            {
+                // After a failure the handler only reports it; streamRes stays null, so the caller
+                // gets a null stream.
+                ExceptionHandler.HandleException(Ex, "BusinessPolicy");
+            }
+            return streamRes;
+        }
+    }
+}
