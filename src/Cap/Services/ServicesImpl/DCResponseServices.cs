@@ -29,8 +29,7 @@ namespace Cap.Services.ServicesImpl
 
                 msg = new DCResponseController().processRequest(msgReq);
 
-                // ASCII encoding turns any non-ASCII character in the reply into '?'.
-                byte[] byteArray = System.Text.Encoding.ASCII.GetBytes(msg);
+                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(msg);
                 streamRes = new MemoryStream(byteArray);
 
             }
