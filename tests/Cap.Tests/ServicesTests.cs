@@ -31,10 +31,10 @@ namespace Cap.Tests
             Directory.Delete(dir, true);
         }
 
-        private static string Message(params string[] fileNames)
+        private static string Message(params string[] paths)
         {
             StringBuilder body = new StringBuilder("<TRANSACTION><MESSAGE_BODY>");
-            foreach (string path in fileNames)
+            foreach (string path in paths)
                 body.Append("<REQUEST><FILE_PATH>" + Path.GetDirectoryName(path) + "</FILE_PATH><FILE_NAME>" + Path.GetFileName(path)
                     + "</FILE_NAME><BAT_BUSI_DATE>20261213</BAT_BUSI_DATE><BAT_BUSI_SERNO>1</BAT_BUSI_SERNO></REQUEST>");
             return body.Append("</MESSAGE_BODY></TRANSACTION>").ToString();
