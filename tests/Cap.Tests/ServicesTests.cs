@@ -72,6 +72,7 @@ namespace Cap.Tests
             string missing = Path.Combine(dir, "外呼结果.txt");
             Assert.Equal("File not found: " + missing,
                 Post("IntelligentCallService.svc/CallResultSync", Message(NewFile("a.txt"), missing)));
+            Assert.Equal("File not found: " + missing, Post("DCResponseServices.svc/SendDCFileResponse", Message(missing)));
             Assert.Equal("No REQUEST in message", Post("DCResponseServices.svc/SendDCFileResponse", "<TRANSACTION><MESSAGE_BODY/></TRANSACTION>"));
             Assert.Null(new Cap.Services.ServicesImpl.DCResponseServices().SendDCFileResponse(new MemoryStream(Encoding.UTF8.GetBytes("<TRANSACTION>"))));
         }
