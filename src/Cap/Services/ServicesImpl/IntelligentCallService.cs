@@ -30,7 +30,7 @@ namespace Cap.Services.ServicesImpl
 
                 msg = new DCResponseController().ProcessCallResultSync(msgReq);
 
-                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(msg);
+                byte[] byteArray = Encoding.UTF8.GetBytes(msg);
                 streamRes = new MemoryStream(byteArray);
 
             }
