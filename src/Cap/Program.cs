@@ -13,7 +13,7 @@ namespace Cap
         {
             WebServiceHost[] hosts =
             {
-                new WebServiceHost(typeof(Cap.Services.ServicesImpl.DCResponseServices), new Uri(baseAddress + "DCResponseServices.svc")),
+                new WebServiceHost(typeof(DCResponseServices), new Uri(baseAddress + "DCResponseServices.svc")),
                 new WebServiceHost(typeof(IntelligentCallService), new Uri(baseAddress + "IntelligentCallService.svc"))
             };
             foreach (WebServiceHost host in hosts)
